@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class musicscript : MonoBehaviour
+{
+	/// <summary>
+	/// Keeps the music object and playback alive across scene loads.
+	/// </summary>
+	public virtual void Awake()
+	{
+		DontDestroyOnLoad(this);
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class startscript : MonoBehaviour
+{
+	public GameObject ball;
+
+	public GameObject camControl;
+
+	public virtual void Awake()
+	{
+		// Spawns the ball and camera control at this object's pose, which marks the hole's start
+		// point.
+		GameObject gameObject = (GameObject)Instantiate(ball, transform.position, transform.rotation);
+		Instantiate(camControl, transform.position, transform.rotation);
+	}
+}
