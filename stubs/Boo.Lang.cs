@@ -1,0 +1,15 @@
+// Stand-in for Boo.Lang's runtime services (the library behind the scripts' UnityScript roots, which
+// no registry serves): only the two helpers that the scripts call.
+using System;
+
+namespace Boo.Lang.Runtime
+{
+	public static class RuntimeServices
+	{
+		/// <summary>A string joined with a value: "Hole" + 1 gives "Hole1".</summary>
+		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
+
+		/// <summary>A boxed int, float or double as a float.</summary>
+		public static float UnboxSingle(object value) => Convert.ToSingle(value);
+	}
+}
