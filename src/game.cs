@@ -216,10 +216,11 @@ public class game : MonoBehaviour
 		bool flag = true;
 		// Score relative to par, e.g. 5 hits on a par-3 hole gives +2 and 2 hits gives -1.
 		holeTotalScore = noOfHits - holes[curentHole];
-		// Copied only once the ball is in, so the card keeps each hole's final hits and score.
+		// Copied only once the ball is in, so the card keeps each hole's final hits and score; by then
+		// triggercontrol has moved the hole's strokes into lastScore and reset noOfHits.
 		if (isInHole == flag) {
-			holesTotal[curentHole] = holeTotalScore;
-			holesHits[curentHole] = noOfHits;
+			holesTotal[curentHole] = lastScore - holes[curentHole];
+			holesHits[curentHole] = lastScore;
 		}
 		if (Input.GetKeyUp(KeyCode.Escape)) {
 			Application.Quit();

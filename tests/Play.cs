@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,6 +29,15 @@ public abstract class Play : IDisposable
 		Engine.Frame();
 	}
 
+	/// <summary>Starts the desktop build at its menu and starts the round: Hole1 loads.</summary>
+	protected static void Desktop()
+	{
+		Host.Start(true);
+		Engine.Frame();
+		ClickButton("startgame");
+		Engine.Frame();
+	}
+
 	protected static void Frames(int count)
 	{
 		for (int i = 0; i < count; i++) {
@@ -47,6 +57,32 @@ public abstract class Play : IDisposable
 		Engine.MouseAt(x, y);
 		Engine.MouseUp(button);
 		Engine.Frame();
+	}
+
+	/// <summary>A left release over the middle of the button that OnGUI last drew in this style.</summary>
+	protected static void ClickButton(string style)
+	{
+		Rect r = Engine.drawn.Last(d => d.kind == "button" && d.style == style).rect;
+		Click(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
+	/// <summary>The texts that OnGUI last drew in this style.</summary>
+	protected static string[] Texts(string style) => Engine.drawn.Where(d => d.style == style).Select(d => d.text).ToArray();
+
+	/// <summary>
+	/// A stroke with the hit button: the first click starts the meter, which rises 0.15 a frame,
+	/// and the click after the given frames strikes with 0.15 × (frames + 1); then the ball rolls
+	/// to rest.
+	/// </summary>
+	protected static void Stroke(int frames)
+	{
+		Click("hitButton");
+		Frames(frames);
+		Click("hitButton");
+		Rigidbody ball = GameObject.FindWithTag("ball").rigidbody;
+		for (int i = 0; i < 1000 && ball.velocity.magnitude > 0; i++) {
+			Engine.Frame();
+		}
 	}
 
 	protected static GUITexture Texture(string tag) => GameObject.FindWithTag(tag).guiTexture;
