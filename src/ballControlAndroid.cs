@@ -58,11 +58,9 @@ public void  Update (){
 			if(clicks == 2){
 				this.HitBall();
 			}
-		}//Otherwise reset players
-		if(Input.touchCount==1){
-			clicks = 0;
-			hitPower = 0;
 		}
+	}
+	}
 		
 		if(clicks == 1){ // If we've clicked once
 			if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
@@ -87,8 +85,6 @@ public void  Update (){
 			rigidbody.velocity = new Vector3 (0,0,0);
 		}
 		this.CheckSpeed();
-	}
-	}
 }
 
 public void  OnGUI (){

@@ -29,6 +29,20 @@ public abstract class Play : IDisposable
 		Engine.Frame();
 	}
 
+	/// <summary>
+	/// Starts the mobile build at the scene, which alter may change as it is built, before it wakes:
+	/// a control attached in place of the one that the scene holds.
+	/// </summary>
+	protected static void Load(string scene, Action alter = null)
+	{
+		Engine.Start(Host.mobileBuild, name => { Scenes.Build(name); alter?.Invoke(); }, 800, 480);
+		Application.LoadLevel(scene);
+		Engine.Frame();
+	}
+
+	/// <summary>The ball's prefab in the hole scene being built.</summary>
+	protected static GameObject BallPrefab() => GameObject.Find("startPoint").GetComponent<startscript>().ball;
+
 	/// <summary>Starts the desktop build at its menu and starts the round: Hole1 loads.</summary>
 	protected static void Desktop()
 	{
@@ -50,6 +64,14 @@ public abstract class Play : IDisposable
 	{
 		Rect r = GameObject.Find(name).guiTexture.GetScreenRect();
 		Click(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
+	/// <summary>A finger touching down over the middle of the object's GUITexture, and the frame.</summary>
+	protected static void Touch(string name)
+	{
+		Rect r = GameObject.Find(name).guiTexture.GetScreenRect();
+		Engine.TouchAt(r.x + r.width / 2, r.y + r.height / 2, TouchPhase.Began);
+		Engine.Frame();
 	}
 
 	protected static void Click(float x, float y, int button = 0)
