@@ -1,33 +1,161 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The controls that the code offers in place of the ones that the scenes hold.</summary>
+/// <summary>The controls that the code offers in place of the ones that the hole scenes hold.</summary>
 public class ControlVariantTests : Play
 {
+	static GameObject Ball() => GameObject.FindWithTag("ball");
+
 	/// <summary>Swaps the ball's stroke control for another, with the same art and sounds.</summary>
-	static T SwapStrokeControl<T>() where T : MonoBehaviour
+	static void SwapStrokeControl(Type type)
 	{
 		ballControl mouse = BallPrefab().GetComponent<ballControl>();
 		mouse.enabled = false;
-		T control = BallPrefab().AddComponent<T>();
+		Component control = BallPrefab().AddComponent(type);
 		foreach (string field in new[] { "pBar", "gSkin", "ahhhhSound", "ballHitSound" }) {
-			typeof(T).GetField(field).SetValue(control, typeof(ballControl).GetField(field).GetValue(mouse));
+			type.GetField(field).SetValue(control, typeof(ballControl).GetField(field).GetValue(mouse));
 		}
-		return control;
+	}
+
+	/// <summary>Swaps the camera pivot's control for another; the mouse stroke control, which needs camPivot's buttons, goes too.</summary>
+	static T SwapCameraControl<T>() where T : MonoBehaviour
+	{
+		GameObject pivot = GameObject.Find("startPoint").GetComponent<startscript>().camControl;
+		pivot.GetComponent<camPivot>().enabled = false;
+		BallPrefab().GetComponent<ballControl>().enabled = false;
+		return pivot.AddComponent<T>();
+	}
+
+	/// <summary>A ball that falls below the fall limit, which the stand-in's physics never does by itself.</summary>
+	static void Fall()
+	{
+		Ball().transform.position = new Vector3(0, -10, -2);
+		Engine.Frame();
 	}
 
 	[Fact]
 	public void TouchWaitTouchStrikesOnceAlongTheCamerasHeadingWithTheMetersPower()
 	{
-		ballControlAndroid.hitPower = 0;
-		Load("Hole1practice", () => SwapStrokeControl<ballControlAndroid>());
+		Load("Hole1practice", () => SwapStrokeControl(typeof(ballControlAndroid)));
 		Touch("hitButton");
 		Frames(20);
 		Touch("hitButton");
 
 		Assert.Equal(1, game.noOfHits);
-		Vector3 velocity = GameObject.FindWithTag("ball").rigidbody.velocity;
+		Vector3 velocity = Ball().rigidbody.velocity;
 		Assert.Equal(0, velocity.x, 3);
 		Assert.Equal(-0.15f * 21, velocity.z, 3);
+	}
+
+	[Fact]
+	public void TheHitButtonVariantStrikesAndPutsAFallenBallBack()
+	{
+		Load("Hole1practice", () => SwapStrokeControl(typeof(g)));
+		Click("hitButton");
+		Frames(10);
+		Click("hitButton");
+		Assert.Equal(1, game.noOfHits);
+		Assert.Equal(-0.15f * 11, Ball().rigidbody.velocity.z, 3);
+
+		Fall();
+		Assert.Equal(new Vector3(0, 0.2f, 0), Ball().transform.position);
+		Assert.Equal(Vector3.zero, Ball().rigidbody.velocity);
+		Assert.Contains("Sound ahhhh played on ball(Clone)", Engine.log);
+	}
+
+	[Theory]
+	[InlineData(typeof(ballControl_old))]
+	[InlineData(typeof(ballControl_originalSource))]
+	public void TheOldVariantsStrikeOnAClickAnywhereOnlyWhilePlayingAndPutAFallenBallBack(Type control)
+	{
+		Load("Hole1practice", () => SwapStrokeControl(control));
+		Click(600, 300);
+		Click(600, 300);
+		Assert.Equal(0, game.noOfHits);
+
+		game.menu = game.gameMenu;
+		Click(600, 300);
+		Frames(10);
+		Click(600, 300);
+		Assert.Equal(1, game.noOfHits);
+		Assert.Equal(-0.15f * 11, Ball().rigidbody.velocity.z, 3);
+
+		Fall();
+		Assert.Equal(new Vector3(0, 0.2f, 0), Ball().transform.position);
+		Assert.Contains("Sound ahhhh played on ball(Clone)", Engine.log);
+
+		game.isInHole = true;
+		Click(600, 300);
+		Click(600, 300);
+		Assert.Equal(1, game.noOfHits);
+	}
+
+	[Fact]
+	public void TestholeLetsTheOldControlsStrikeWithoutTheGameObject()
+	{
+		Load("Hole1practice", () => {
+			SwapStrokeControl(typeof(ballControl_old));
+			new GameObject("testhole").AddComponent<testhole>();
+		});
+		Click(600, 300);
+		Frames(10);
+		Click(600, 300);
+		Assert.Equal(1, game.noOfHits);
+	}
+
+	[Fact]
+	public void TheJoystickPivotFollowsTheBallAndTurnsByMouseThenByJoystickButNotWhileTheBallIsIn()
+	{
+		Load("Hole1practice", () => SwapCameraControl<camPivot_originalJoystick>().sensitivity = 1);
+		Transform pivot = GameObject.FindWithTag("camController").transform;
+		Ball().transform.position = new Vector3(1, 0, -3);
+		Engine.MouseAt(30, 0);
+		Engine.Frame();
+		Assert.Equal(Ball().transform.position, pivot.position);
+		Assert.Equal(210, Heading(pivot), 2);
+
+		game.isInHole = true;
+		Ball().transform.position = Vector3.zero;
+		Engine.MouseAt(60, 0);
+		Engine.Frame();
+		Assert.Equal(new Vector3(1, 0, -3), pivot.position);
+		Assert.Equal(210, Heading(pivot), 2);
+
+		game.isInHole = false;
+		Rect stick = Texture("joystick").GetScreenRect();
+		Engine.TouchAt(stick.x + stick.width, stick.y + stick.height / 2, TouchPhase.Stationary);
+		Engine.MouseAt(90, 0);
+		Engine.Frame();
+		Assert.Equal(210 - 0.15f, Heading(pivot), 2);
+	}
+
+	[Fact]
+	public void TheOldPivotFacesTheBallsHeadingAndStaysPut()
+	{
+		Load("Hole1practice", () => SwapCameraControl<camPivot_old>());
+		Transform pivot = GameObject.FindWithTag("camController").transform;
+		Assert.Equal(Heading(Ball().transform), Heading(pivot), 3);
+		Ball().transform.position = new Vector3(1, 0, -3);
+		Hold(KeyCode.LeftArrow, 10);
+		Assert.Equal(Vector3.zero, pivot.position);
+		Assert.Equal(180, Heading(pivot), 3);
+	}
+
+	[Fact]
+	public void TheEditorMarkersDrawTheStartTheFallLimitAndTheCameraPivots()
+	{
+		Load("Hole1practice", () => {
+			GameObject pivot = GameObject.Find("startPoint").GetComponent<startscript>().camControl;
+			pivot.AddComponent<camPivot_old>().enabled = false;
+			pivot.AddComponent<camPivot_originalJoystick>().enabled = false;
+		});
+		var gizmos = Engine.DrawGizmos();
+		Assert.Contains("icon startPoint.png at (0, 0, 0)", gizmos);
+		Assert.Contains("line (-100, -5, 0) to (100, -5, 0) RGBA(1, 0, 0, 1)", gizmos);
+		Assert.Contains("line (0, -5, -100) to (0, -5, 100) RGBA(1, 0, 0, 1)", gizmos);
+		Assert.Contains("sphere at (0, -5, 0) radius 0.5 RGBA(1, 0, 0, 1)", gizmos);
+		Assert.Equal(3, gizmos.Count(line => line == "icon camcontrol.png at (0, 0, 0)"));
 	}
 }

@@ -14,9 +14,11 @@ public abstract class Play : IDisposable
 {
 	protected Play()
 	{
-		game.noOfHits = game.lastScore = game.menu = 0;
-		game.isInHole = false;
-		ballControl.hitPower = 0;
+		game.noOfHits = game.lastScore = game.menu = testhole.menu = 0;
+		game.isInHole = testhole.isInHole = false;
+		ballControl.hitPower = ballControlAndroid.hitPower = g.hitPower = ballControl_old.hitPower = ballControl_originalSource.hitPower = 0;
+		g.speedX = g.speedY = g.speedZ = ballControl_old.speedX = ballControl_old.speedY = ballControl_old.speedZ = 0;
+		ballControl_originalSource.speedX = ballControl_originalSource.speedY = ballControl_originalSource.speedZ = 0;
 		falllimit.fallLimit = 0;
 	}
 
@@ -59,10 +61,10 @@ public abstract class Play : IDisposable
 		}
 	}
 
-	/// <summary>A left release over the middle of the object's GUITexture, and the frame.</summary>
+	/// <summary>A left release over the middle of the GUITexture of the object with this name or tag, and the frame.</summary>
 	protected static void Click(string name)
 	{
-		Rect r = GameObject.Find(name).guiTexture.GetScreenRect();
+		Rect r = (GameObject.Find(name) ?? GameObject.FindWithTag(name)).guiTexture.GetScreenRect();
 		Click(r.x + r.width / 2, r.y + r.height / 2);
 	}
 
@@ -106,6 +108,25 @@ public abstract class Play : IDisposable
 			Engine.Frame();
 		}
 	}
+
+	/// <summary>The ball put into the hole after the given strokes.</summary>
+	protected static void Sink(int strokes)
+	{
+		game.noOfHits = strokes;
+		GameObject.FindWithTag("ball").transform.position = GameObject.Find("hole").transform.position;
+		Engine.Frame();
+	}
+
+	protected static void Hold(KeyCode key, int frames)
+	{
+		for (int i = 0; i < frames; i++) {
+			Engine.KeyHeld(key);
+			Engine.Frame();
+		}
+	}
+
+	/// <summary>The heading about y, in degrees, that the transform faces.</summary>
+	protected static float Heading(Transform t) => (float)(Math.Atan2(t.forward.x, t.forward.z) * 180 / Math.PI + 360) % 360;
 
 	protected static GUITexture Texture(string tag) => GameObject.FindWithTag(tag).guiTexture;
 }
