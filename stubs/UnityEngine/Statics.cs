@@ -135,20 +135,23 @@ namespace UnityEngine
 		/// <summary>A release inside sets the value by where along the slider, topValue at the top.</summary>
 		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue, GUIStyle slider, GUIStyle thumb)
 		{
-			Rect r = Draw("slider", position, null, null, slider);
+			Rect r = OnScreen(position);
 			if (Released(r)) {
 				value = topValue + (bottomValue - topValue) * (r.y + r.height - Input.mousePosition.y) / r.height;
 			}
-			Engine.drawn[^1] = Engine.drawn[^1] with { text = value.ToString("0.#") };
+			Engine.drawn.Add(new Drawn { kind = "slider", rect = r, text = value.ToString("0.#"), style = slider.name });
 			return value;
 		}
 
 		static bool Released(Rect onScreen) => Input.GetMouseButtonUp(0) && onScreen.Contains(Input.mousePosition);
 
+		/// <summary>A rectangle in GUI space as it lies on screen, origin bottom-left.</summary>
+		static Rect OnScreen(Rect position) => new Rect(position.x * matrix.m00, Screen.height - (position.y + position.height) * matrix.m11,
+			position.width * matrix.m00, position.height * matrix.m11);
+
 		static Rect Draw(string kind, Rect position, string text, string texture, GUIStyle style)
 		{
-			Rect r = new Rect(position.x * matrix.m00, Screen.height - (position.y + position.height) * matrix.m11,
-				position.width * matrix.m00, position.height * matrix.m11);
+			Rect r = OnScreen(position);
 			Engine.drawn.Add(new Drawn { kind = kind, rect = r, text = text, texture = texture, style = style?.name });
 			return r;
 		}
