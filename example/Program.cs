@@ -19,22 +19,27 @@ public static class Host
 	static List<string> lastLines = new List<string>();
 	static int repeats;
 
-	public static void Start(bool desktop)
+	/// <summary>Starts the build; every hole scene holds the controls named (see Scenes.Hole).</summary>
+	public static void Start(bool desktop, params string[] controls)
 	{
 		if (desktop) {
-			Engine.Start(desktopBuild, Scenes.Build, 1024, 768);
+			Engine.Start(desktopBuild, name => Scenes.Build(name, controls), 1024, 768);
 		} else {
-			Engine.Start(mobileBuild, Scenes.Build, 800, 480);
+			Engine.Start(mobileBuild, name => Scenes.Build(name, controls), 800, 480);
 		}
 	}
 
 	static int Main(string[] args)
 	{
-		if (args.Length > 1 || args.Length == 1 && args[0] != "desktop") {
-			Console.Error.WriteLine("usage: dotnet run --project example [-- desktop]");
+		bool desktop = args.Length > 0 && args[0] == "desktop";
+		string[] controls = args.Skip(desktop ? 1 : 0).ToArray();
+		bool Named(Type[] types) => types.Any(t => controls.Contains(t.Name));
+		Type[] all = Scenes.strokeControls.Concat(Scenes.cameraControls).Append(typeof(testhole)).ToArray();
+		if (controls.Any(c => !all.Any(t => t.Name == c)) || Named(Scenes.cameraControls) && !Named(Scenes.strokeControls)) {
+			Console.Error.WriteLine("usage: dotnet run --project example -- [desktop] [NAME ...], NAME one of " + string.Join(" ", all.Select(t => t.Name)) + "; a camera control (camPivot_...) needs a stroke control");
 			return 2;
 		}
-		Start(args.Length == 1);
+		Start(desktop, controls);
 		Frames(1, null);
 		for (string line; !Engine.quit && (line = Console.ReadLine()) != null;) {
 			string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -59,6 +64,7 @@ public static class Host
 			case "rclick":
 				Frames(1, () => { Engine.MouseAt(F(1), F(2)); Engine.MouseUp(words[0] == "click" ? 0 : 1); });
 				break;
+			case "move": Frames(1, () => Engine.MouseAt(F(1), F(2))); break;
 			case "touch": Frames(1, () => Engine.TouchAt(F(1), F(2), TouchPhase.Began)); break;
 			case "press": Frames(N(3), () => Engine.TouchAt(F(1), F(2), TouchPhase.Stationary)); break;
 			case "hold": Frames(N(2), () => Engine.KeyHeld(Enum.Parse<KeyCode>(words[1]))); break;

@@ -12,7 +12,11 @@ public static class Scenes
 {
 	static readonly string[] courses = { "practice", "FREE", "a", "b", "c", "d", "e", "f" };
 
-	public static void Build(string name)
+	/// <summary>The controls that the start can put on the ball in place of ballControl, or on the camera pivot in place of camPivot.</summary>
+	public static readonly Type[] strokeControls = { typeof(ballControlAndroid), typeof(g), typeof(ballControl_old), typeof(ballControl_originalSource) };
+	public static readonly Type[] cameraControls = { typeof(camPivot_originalJoystick), typeof(camPivot_old) };
+
+	public static void Build(string name, string[] controls = null)
 	{
 		switch (name) {
 			case "Menu": Menu(); break;
@@ -33,7 +37,7 @@ public static class Scenes
 			case "Upgrade": break;
 			default:
 				if (name.Length >= 5 && name.StartsWith("Hole") && name[4] >= '1' && name[4] <= '9' && (name.Length == 5 || courses.Contains(name.Substring(5)))) {
-					Hole();
+					Hole(controls ?? new string[0]);
 					break;
 				}
 				throw new ArgumentException("No scene named " + name);
@@ -134,9 +138,10 @@ public static class Scenes
 	/// <summary>
 	/// A hole: the start point facing a heading of 180 degrees about y, the hole 10 units ahead of it,
 	/// trigger boxes out of bounds around the course (x from -4 to 4, z from -14 to 4), the fall limit
-	/// below it, the hit button and the joystick.
+	/// below it, the hit button and the joystick. Each named control stands in place of the ball's
+	/// ballControl or the pivot's camPivot, which stay, disabled; testhole gets an object of its own.
 	/// </summary>
-	static void Hole()
+	static void Hole(string[] controls)
 	{
 		GameObject start = new GameObject("startPoint");
 		start.transform.localRotation = Quaternion.Euler(0, 180, 0);
@@ -144,6 +149,24 @@ public static class Scenes
 		startscript spawn = start.AddComponent<startscript>();
 		spawn.ball = Engine.Prefab(Ball());
 		spawn.camControl = Engine.Prefab(CamControl());
+		foreach (Type type in strokeControls.Where(t => controls.Contains(t.Name))) {
+			ballControl mouse = spawn.ball.GetComponent<ballControl>();
+			mouse.enabled = false;
+			Component control = spawn.ball.AddComponent(type);
+			foreach (string field in new[] { "pBar", "gSkin", "ahhhhSound", "ballHitSound", "hitTex" }) {
+				type.GetField(field)?.SetValue(control, typeof(ballControl).GetField(field).GetValue(mouse));
+			}
+		}
+		foreach (Type type in cameraControls.Where(t => controls.Contains(t.Name))) {
+			spawn.camControl.GetComponent<camPivot>().enabled = false;
+			// Its sensitivity starts at 0, and its comment leaves it to the scene to set.
+			if (spawn.camControl.AddComponent(type) is camPivot_originalJoystick joystick) {
+				joystick.sensitivity = 1;
+			}
+		}
+		if (controls.Contains("testhole")) {
+			new GameObject("testhole").AddComponent<testhole>();
+		}
 
 		Gui("hitButton", "hitButton", 0.353f, 0.01f, 146, 137);
 		Gui("joystick", "joystick", 0.05f, 0.35f, 100, 100, "joystick").gameObject.AddComponent<Joystick>();

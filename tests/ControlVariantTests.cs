@@ -8,24 +8,12 @@ public class ControlVariantTests : Play
 {
 	static GameObject Ball() => GameObject.FindWithTag("ball");
 
-	/// <summary>Swaps the ball's stroke control for another, with the same art and sounds.</summary>
-	static void SwapStrokeControl(Type type)
+	/// <summary>Starts the mobile build at Hole1practice with the controls that the start attaches by these names.</summary>
+	static void Hole(params string[] controls)
 	{
-		ballControl mouse = BallPrefab().GetComponent<ballControl>();
-		mouse.enabled = false;
-		Component control = BallPrefab().AddComponent(type);
-		foreach (string field in new[] { "pBar", "gSkin", "ahhhhSound", "ballHitSound" }) {
-			type.GetField(field).SetValue(control, typeof(ballControl).GetField(field).GetValue(mouse));
-		}
-	}
-
-	/// <summary>Swaps the camera pivot's control for another; the mouse stroke control, which needs camPivot's buttons, goes too.</summary>
-	static T SwapCameraControl<T>() where T : MonoBehaviour
-	{
-		GameObject pivot = GameObject.Find("startPoint").GetComponent<startscript>().camControl;
-		pivot.GetComponent<camPivot>().enabled = false;
-		BallPrefab().GetComponent<ballControl>().enabled = false;
-		return pivot.AddComponent<T>();
+		Host.Start(false, controls);
+		Application.LoadLevel("Hole1practice");
+		Engine.Frame();
 	}
 
 	/// <summary>A ball that falls below the fall limit, which the stand-in's physics never does by itself.</summary>
@@ -38,7 +26,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TouchWaitTouchStrikesOnceAlongTheCamerasHeadingWithTheMetersPower()
 	{
-		Load("Hole1practice", () => SwapStrokeControl(typeof(ballControlAndroid)));
+		Hole("ballControlAndroid");
 		Touch("hitButton");
 		Frames(20);
 		Touch("hitButton");
@@ -52,7 +40,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TheHitButtonVariantStrikesAndPutsAFallenBallBack()
 	{
-		Load("Hole1practice", () => SwapStrokeControl(typeof(g)));
+		Hole("g");
 		Click("hitButton");
 		Frames(10);
 		Click("hitButton");
@@ -70,7 +58,7 @@ public class ControlVariantTests : Play
 	[InlineData(typeof(ballControl_originalSource))]
 	public void TheOldVariantsStrikeOnAClickAnywhereOnlyWhilePlayingAndPutAFallenBallBack(Type control)
 	{
-		Load("Hole1practice", () => SwapStrokeControl(control));
+		Hole(control.Name);
 		Click(600, 300);
 		Click(600, 300);
 		Assert.Equal(0, game.noOfHits);
@@ -95,10 +83,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TestholeLetsTheOldControlsStrikeWithoutTheGameObject()
 	{
-		Load("Hole1practice", () => {
-			SwapStrokeControl(typeof(ballControl_old));
-			new GameObject("testhole").AddComponent<testhole>();
-		});
+		Hole("ballControl_old", "testhole");
 		Click(600, 300);
 		Frames(10);
 		Click(600, 300);
@@ -108,7 +93,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TheJoystickPivotFollowsTheBallAndTurnsByMouseThenByJoystickButNotWhileTheBallIsIn()
 	{
-		Load("Hole1practice", () => SwapCameraControl<camPivot_originalJoystick>().sensitivity = 1);
+		Hole("ballControl_old", "camPivot_originalJoystick");
 		Transform pivot = GameObject.FindWithTag("camController").transform;
 		Ball().transform.position = new Vector3(1, 0, -3);
 		Engine.MouseAt(30, 0);
@@ -134,7 +119,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TheOldPivotFacesTheBallsHeadingAndStaysPut()
 	{
-		Load("Hole1practice", () => SwapCameraControl<camPivot_old>());
+		Hole("ballControl_old", "camPivot_old");
 		Transform pivot = GameObject.FindWithTag("camController").transform;
 		Assert.Equal(Heading(Ball().transform), Heading(pivot), 3);
 		Ball().transform.position = new Vector3(1, 0, -3);
@@ -146,11 +131,7 @@ public class ControlVariantTests : Play
 	[Fact]
 	public void TheEditorMarkersDrawTheStartTheFallLimitAndTheCameraPivots()
 	{
-		Load("Hole1practice", () => {
-			GameObject pivot = GameObject.Find("startPoint").GetComponent<startscript>().camControl;
-			pivot.AddComponent<camPivot_old>().enabled = false;
-			pivot.AddComponent<camPivot_originalJoystick>().enabled = false;
-		});
+		Hole("ballControl_old", "camPivot_old", "camPivot_originalJoystick");
 		var gizmos = Engine.DrawGizmos();
 		Assert.Contains("icon startPoint.png at (0, 0, 0)", gizmos);
 		Assert.Contains("line (-100, -5, 0) to (100, -5, 0) RGBA(1, 0, 0, 1)", gizmos);

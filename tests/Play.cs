@@ -42,9 +42,6 @@ public abstract class Play : IDisposable
 		Engine.Frame();
 	}
 
-	/// <summary>The ball's prefab in the hole scene being built.</summary>
-	protected static GameObject BallPrefab() => GameObject.Find("startPoint").GetComponent<startscript>().ball;
-
 	/// <summary>Starts the desktop build at its menu and starts the round: Hole1 loads.</summary>
 	protected static void Desktop()
 	{
