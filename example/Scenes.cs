@@ -16,7 +16,7 @@ public static class Scenes
 	public static readonly Type[] strokeControls = { typeof(ballControlAndroid), typeof(g), typeof(ballControl_old), typeof(ballControl_originalSource) };
 	public static readonly Type[] cameraControls = { typeof(camPivot_originalJoystick), typeof(camPivot_old) };
 
-	public static void Build(string name, string[] controls = null)
+	public static void Build(string name, params string[] controls)
 	{
 		switch (name) {
 			case "Menu": Menu(); break;
@@ -37,7 +37,7 @@ public static class Scenes
 			case "Upgrade": break;
 			default:
 				if (name.Length >= 5 && name.StartsWith("Hole") && name[4] >= '1' && name[4] <= '9' && (name.Length == 5 || courses.Contains(name.Substring(5)))) {
-					Hole(controls ?? new string[0]);
+					Hole(controls);
 					break;
 				}
 				throw new ArgumentException("No scene named " + name);
