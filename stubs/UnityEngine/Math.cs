@@ -107,5 +107,9 @@ namespace UnityEngine
 		public static float Round(float f) => (float)Math.Round(f);
 
 		public static int FloorToInt(float f) => (int)Math.Floor(f);
+
+		public static float Min(float a, float b) => Math.Min(a, b);
+
+		public static float Max(float a, float b) => Math.Max(a, b);
 	}
 }

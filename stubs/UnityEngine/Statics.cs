@@ -10,8 +10,8 @@ namespace UnityEngine
 	{
 		public static string loadedLevelName => Engine.loadedLevelName;
 
-		/// <summary>The scene is built at the start of the next frame; the last load asked for wins.</summary>
-		public static void LoadLevel(string name) => Engine.pendingLoad = name;
+		/// <summary>Each scene asked for is built at the start of the next frame, in turn, so the last one stays.</summary>
+		public static void LoadLevel(string name) => Engine.pendingLoads.Add(name);
 
 		/// <summary>Loads the scene at this index of the build list.</summary>
 		public static void LoadLevel(int index) => LoadLevel(Engine.buildList[index]);
