@@ -86,9 +86,9 @@ public class Course_Select : MonoBehaviour
                         StartCoroutine(callMenu(allLevelNames[i]));
                         }
 
-                        } else {
-                        // While locked, every button other than practice starts the upgrade screen
-                        // here.
+                        } else if (allLevelNames[i] != "Main_Menu" && allLevelNames[i] != "LevelSelectCourse456") {
+                        // While locked, every button other than practice and the page buttons starts
+                        // the upgrade screen here.
                         StartCoroutine(callMenu("Upgrade"));
                         }
 
@@ -118,7 +118,7 @@ public class Course_Select : MonoBehaviour
                         StartCoroutine(callMenu(allLevelNames[i]));
                         }
 
-                        } else {
+                        } else if (allLevelNames[i] != "LevelSelectCourse123" && allLevelNames[i] != "LevelSelectCourse789") {
                         StartCoroutine(callMenu("Upgrade"));
                         }
 
@@ -142,7 +142,7 @@ public class Course_Select : MonoBehaviour
                         StartCoroutine(callMenu(allLevelNames[i]));
                         }
 
-                        } else {
+                        } else if (allLevelNames[i] != "LevelSelectCourse456") {
                         StartCoroutine(callMenu("Upgrade"));
                         }
 

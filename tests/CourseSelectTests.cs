@@ -55,5 +55,6 @@ public class CourseSelectTests : Play
 		Load(page);
 		Choose(button);
 		Assert.Equal(level, Application.loadedLevelName);
+		Assert.DoesNotContain("Loaded level Upgrade", Engine.log);
 	}
 }
