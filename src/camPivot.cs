@@ -172,7 +172,7 @@ public class camPivot : MonoBehaviour
             scroll3Pos.z = zIndex;
             finishLevel.transform.position = scroll3Pos;
             
-            finishLevel.guiTexture.enabled = false;
+            finishLevel.guiTexture.enabled = true;
         }
         
         //MAX RESOLUTION
@@ -193,7 +193,7 @@ public class camPivot : MonoBehaviour
             scroll3Pos.z = zIndex;
             finishLevel.transform.position = scroll3Pos;
             
-            finishLevel.guiTexture.enabled = false;
+            finishLevel.guiTexture.enabled = true;
         }
         
         //IF STATE OF SCROLLER NOT ISINHOLE OFF  OF 320 resolution
@@ -214,7 +214,7 @@ public class camPivot : MonoBehaviour
             scroll3Pos.z = zIndex;
             finishLevel.transform.position = scroll3Pos;
             
-            finishLevel.guiTexture.enabled = false;
+            finishLevel.guiTexture.enabled = true;
         }
 
         

@@ -111,6 +111,7 @@ public class HoleTests : Play
 		Assert.Contains("Sound ballInHole played on hole", Engine.log);
 		Assert.Contains("Sound applause played on hole", Engine.log);
 		Assert.True(OnScreen("finishmenu"));
+		Assert.True(Texture("finishScreen").enabled);
 	}
 
 	[Fact]
