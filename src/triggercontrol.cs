@@ -153,6 +153,7 @@ public class triggercontrol : MonoBehaviour
 			if ((PlayerPrefs.GetInt((Application.loadedLevelName + "PAR")) == 0)) PlayerPrefs.SetInt((Application.loadedLevelName + "PAR"), game.noOfHits); else if ((game.noOfHits <= PlayerPrefs.GetInt((Application.loadedLevelName + "PAR")))) PlayerPrefs.SetInt((Application.loadedLevelName + "PAR"), game.noOfHits);
 			PlayerPrefs.SetInt((Application.loadedLevelName + "actualPAR"), 3);
 			PlayerPrefs.SetString(Application.loadedLevelName, "Cleared");
+			levelToLoad = "LevelSelectFREE";
 		}
 		else if (Application.loadedLevelName.Equals("Hole7FREE"))
 		{
