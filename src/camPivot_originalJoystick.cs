@@ -56,7 +56,7 @@ public class camPivot_originalJoystick : MonoBehaviour {
          if(tryJoystick == true) {
          	// JOYSTICK	
 	        //Horizontal
-			x -=(Time.deltaTime * rotateJoystick.position.x * 3);
+			x = -(Time.deltaTime * rotateJoystick.position.x * 3);
 	        transform.position = new Vector3 (ballObject.transform.position.x, ballObject.transform.position.y, ballObject.transform.position.z);
 			
 	        deltaMouse = (x * 3);

@@ -91,7 +91,7 @@ public class ControlVariantTests : Play
 	}
 
 	[Fact]
-	public void TheJoystickPivotFollowsTheBallAndTurnsByMouseThenByJoystickButNotWhileTheBallIsIn()
+	public void TheJoystickPivotFollowsTheBallAndTurnsByMouseThenByJoystickOnlyWhileHeldButNotWhileTheBallIsIn()
 	{
 		Hole("ballControl_old", "camPivot_originalJoystick");
 		Transform pivot = GameObject.FindWithTag("camController").transform;
@@ -112,6 +112,8 @@ public class ControlVariantTests : Play
 		Rect stick = Texture("joystick").GetScreenRect();
 		Engine.TouchAt(stick.x + stick.width, stick.y + stick.height / 2, TouchPhase.Stationary);
 		Engine.MouseAt(90, 0);
+		Engine.Frame();
+		Assert.Equal(210 - 0.15f, Heading(pivot), 2);
 		Engine.Frame();
 		Assert.Equal(210 - 0.15f, Heading(pivot), 2);
 	}
