@@ -78,42 +78,12 @@ public void  Update (){
 				clicks = 0;
 				hitPower = 0;
 			}
-			
-			if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
-			
-			
-			if( Input.GetMouseButtonUp(0)){ // If we left click, flag as ball has been hit
-				Debug.Log("Button hit 2222");
-				clicks ++;
-				
-				if(clicks == 2){
-					this.HitBall();
-				}
-			}//Otherwise reset players
-			if(Input.GetMouseButtonUp(1)){ // If we right click, flag as ball has not been hit, reset variables
-				clicks = 0;
-				hitPower = 0;
-			}
-			
-			// The meter rises by 9 per second until it reaches 18, then falls by 9 per second to 0
-			// and turns round. One full swing takes about 4 seconds.
-			if(clicks == 1){ // If we've clicked once
-				if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
-					hitPower =hitPower + (9 * Time.deltaTime); // Limit of time hold down hit
-				}else{
-					powerDown = true;		// 18 where it counts back down
-					if(!(hitPower <= 0) && powerDown == power){ 
-						hitPower = hitPower -(9 * Time.deltaTime);
-					}else{
-						powerDown = false;
-					}
-				}
-			}
-			}
 		}
 		CheckSpeed();
 	}
 		
+		// The meter rises by 9 per second until it reaches 18, then falls by 9 per second to 0
+		// and turns round. One full swing takes about 4 seconds.
 		if(clicks == 1){ // If we've clicked once
 			if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
 				hitPower =hitPower + (9 * Time.deltaTime); // Limit of time hold down hit

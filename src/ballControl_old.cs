@@ -69,7 +69,7 @@ public void  Update (){
 			}
 			}
 			
-			if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
+			else if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
 			
 			if( Input.GetMouseButtonUp(0)){ // If we left click, flag as ball has been hit
 				clicks ++;

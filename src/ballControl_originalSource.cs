@@ -39,7 +39,7 @@ public void  Update (){
 				HandleInput(power);
 			}
 			
-			if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
+			else if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
 				HandleInput(power);
 			}
 		}

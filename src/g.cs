@@ -61,39 +61,8 @@ public void  Update (){
 				clicks = 0;
 				hitPower = 0;
 			}
-			
-			if(testhole.isInHole == false && testhole.menu == testhole.gameMenu){
-			
-			
-			if( Input.GetMouseButtonUp(0)){ // If we left click, flag as ball has been hit
-				Debug.Log("Button hit 2222");
-				clicks ++;
-				
-				if(clicks == 2){
-					this.HitBall();
-				}
-			}//Otherwise reset players
-			if(Input.GetMouseButtonUp(1)){ // If we right click, flag as ball has not been hit, reset variables
-				clicks = 0;
-				hitPower = 0;
-			}
-			
-			// The meter climbs by 9 per second to 18, then falls by 9 per second to 0. From 0 to
-			// 18 takes about 2 seconds.
-			if(clicks == 1){ // If we've clicked once
-				if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
-					hitPower =hitPower + (9 * Time.deltaTime); // Limit of time hold down hit
-				}else{
-					powerDown = true;		// 18 where it counts back down
-					if(!(hitPower <= 0) && powerDown == power){ 
-						hitPower = hitPower -(9 * Time.deltaTime);
-					}else{
-						powerDown = false;
-					}
-				}
-			}
-			}
 		}
+	}
 		
 		// A ball below the fall limit is put back 0.2 above its last stroke position and stopped.
 		if(transform.position.y < falllimit.fallLimit){
@@ -104,8 +73,9 @@ public void  Update (){
 		
 		// The speeds stored here are the ones the next frame's rest test reads.
 		CheckSpeed();
-	}
 		
+		// The meter climbs by 9 per second to 18, then falls by 9 per second to 0. From 0 to
+		// 18 takes about 2 seconds.
 		if(clicks == 1){ // If we've clicked once
 			if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
 				hitPower =hitPower + (9 * Time.deltaTime); // Limit of time hold down hit

@@ -38,7 +38,7 @@ public class ControlVariantTests : Play
 	}
 
 	[Fact]
-	public void TheHitButtonVariantStrikesAndPutsAFallenBallBack()
+	public void TheHitButtonVariantStrikesAndPutsAFallenBallBackWithThePointerElsewhere()
 	{
 		Hole("g");
 		Click("hitButton");
@@ -47,6 +47,7 @@ public class ControlVariantTests : Play
 		Assert.Equal(1, game.noOfHits);
 		Assert.Equal(-0.15f * 11, Ball().rigidbody.velocity.z, 3);
 
+		Engine.MouseAt(0, 0);
 		Fall();
 		Assert.Equal(new Vector3(0, 0.2f, 0), Ball().transform.position);
 		Assert.Equal(Vector3.zero, Ball().rigidbody.velocity);
@@ -80,14 +81,24 @@ public class ControlVariantTests : Play
 		Assert.Equal(1, game.noOfHits);
 	}
 
-	[Fact]
-	public void TestholeLetsTheOldControlsStrikeWithoutTheGameObject()
+	[Theory]
+	[InlineData("testhole")]
+	[InlineData("g testhole")]
+	[InlineData("ballControl_old testhole")]
+	[InlineData("ballControl_originalSource testhole")]
+	public void WithTestholeEachMouseControlStrikesOnTheSecondClickWithTheMetersPowerAlsoWhileTheGameIsPlaying(string controls)
 	{
-		Hole("ballControl_old", "testhole");
-		Click(600, 300);
-		Frames(10);
-		Click(600, 300);
-		Assert.Equal(1, game.noOfHits);
+		Hole(controls.Split(' '));
+		for (int stroke = 1; stroke <= 2; stroke++) {
+			Click("hitButton");
+			Frames(10);
+			Click("hitButton");
+			Assert.Equal(stroke, game.noOfHits);
+			Assert.Equal(-0.15f * 11, Ball().rigidbody.velocity.z, 3);
+			Ball().rigidbody.velocity = Vector3.zero;
+			Engine.Frame();
+			game.menu = game.gameMenu;
+		}
 	}
 
 	[Fact]
