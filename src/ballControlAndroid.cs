@@ -64,11 +64,11 @@ public void  Update (){
 		
 		if(clicks == 1){ // If we've clicked once
 			if(!(hitPower >= 18) && !powerDown){  // When we have a click start power at 0 and increment until we close to
-				hitPower =hitPower + (9 * Time.deltaTime); // Limit of time hold down hit
+				hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 			}else{
 				powerDown = true;		// 18 where it counts back down
 				if(!(hitPower <= 0) && powerDown == power){ 
-					hitPower = hitPower -(9 * Time.deltaTime);
+					hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 				}else{
 					powerDown = false;
 				}

@@ -70,12 +70,12 @@ void  HandleInput (bool power){
 		
 		if(clicks == 1){
 			if(!(hitPower >= 18) && !powerDown){
-				hitPower =hitPower + (9 * Time.deltaTime);
+				hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18);
 			}else{
 				powerDown = true;
 				// power is always passed as true, so this only tests that powerDown is set.
 				if(!(hitPower <= 0) && powerDown == power){ 
-					hitPower = hitPower -(9 * Time.deltaTime);
+					hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 				}else{
 					powerDown = false;
 				}

@@ -101,6 +101,28 @@ public class ControlVariantTests : Play
 		}
 	}
 
+	[Theory]
+	[InlineData("")]
+	[InlineData("g")]
+	[InlineData("ballControl_old")]
+	[InlineData("ballControl_originalSource")]
+	[InlineData("ballControlAndroid")]
+	public void AtAFewFramesASecondTheMeterStopsAt18AndAt0(string control)
+	{
+		Hole(control.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+		game.menu = game.gameMenu;
+		Engine.step = 0.3f;
+		if (control == "ballControlAndroid") {
+			Touch("hitButton");
+		} else {
+			Click("hitButton");
+		}
+		Frames(6);
+		Assert.Contains(Engine.drawn, d => d.texture == "powerBar18");
+		Frames(7);
+		Assert.Contains(Engine.drawn, d => d.texture == "powerBar0");
+	}
+
 	[Fact]
 	public void TheJoystickPivotFollowsTheBallAndTurnsByMouseThenByJoystickOnlyWhileHeldButNotWhileTheBallIsIn()
 	{
