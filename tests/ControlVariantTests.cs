@@ -24,7 +24,7 @@ public class ControlVariantTests : Play
 	}
 
 	[Fact]
-	public void TouchWaitTouchStrikesOnceAlongTheCamerasHeadingWithTheMetersPower()
+	public void TouchWaitTouchStrikesOnceAlongTheCamerasHeadingWithTheMetersPowerAndAFallenBallGoesBack()
 	{
 		Hole("ballControlAndroid");
 		Touch("hitButton");
@@ -35,6 +35,9 @@ public class ControlVariantTests : Play
 		Vector3 velocity = Ball().rigidbody.velocity;
 		Assert.Equal(0, velocity.x, 3);
 		Assert.Equal(-0.15f * 21, velocity.z, 3);
+
+		Fall();
+		Assert.Equal(new Vector3(0, 0.2f, 0), Ball().transform.position);
 	}
 
 	[Fact]
