@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Drives the hole-selection screen. It relies on index alignment: allLevelNames[i], levels[i] and
@@ -64,7 +63,7 @@ public class d : MonoBehaviour
 		UnityEngine.Object.Instantiate(this.courseTitle, this.transform.position, this.transform.rotation);
 		// Progress is read from PlayerPrefs under each hole's name. Only the exact string
 		// "Cleared" counts. A missing key falls back to "Notcleared" and leaves the hole as it is.
-		for (int i = 0; i < Extensions.get_length(this.allLevelNames); i++)
+		for (int i = 0; i < this.allLevelNames.Length; i++)
 		{
 			if (PlayerPrefs.GetString(this.allLevelNames[i], "Notcleared").Equals("Cleared"))
 			{
@@ -140,7 +139,7 @@ public class d : MonoBehaviour
 		// contains the pointer and is not locked starts a load.
 		if (Input.GetMouseButtonUp(0))
 		{
-			for (int i = 0; i < Extensions.get_length(this.levels); i++)
+			for (int i = 0; i < this.levels.Length; i++)
 			{
 				// Locked state is detected only by texture name. A locked hole's texture must be
 				// named exactly "lockedLevel", and every unlocked texture must be named something
@@ -165,27 +164,25 @@ public class d : MonoBehaviour
 	{
 		this.adjustButtons();
 		this.courseTitle = GameObject.FindWithTag("courseTitle");
-		// These hold boxed values that are read back as single-precision floats through
-		// RuntimeServices. A value added to a branch must be of a kind UnboxSingle accepts.
-		object starHeight = null;
-		object topStarsY = null;
-		object middleStarsY = null;
-		object lastLevelWidth = null;
-		object lastLevelHeight = null;
-		object lastLevelX = null;
-		object lastLevelY = null;
-		object titleWidth = null;
-		object titleHeight = null;
-		object titleX = null;
-		object titleY = null;
-		object buttonWidth = null;
-		object buttonHeight = null;
-		object topRowY = null;
-		object middleRowY = null;
-		object leftColumnX = null;
-		object centerColumnX = null;
-		object rightColumnX = null;
-		object starWidth = null;
+		float starHeight;
+		float topStarsY;
+		float middleStarsY;
+		float lastLevelWidth;
+		float lastLevelHeight;
+		float lastLevelX;
+		float lastLevelY;
+		float titleWidth;
+		float titleHeight;
+		float titleX;
+		float titleY;
+		float buttonWidth;
+		float buttonHeight;
+		float topRowY;
+		float middleRowY;
+		float leftColumnX;
+		float centerColumnX;
+		float rightColumnX;
+		float starWidth;
 		// Rect and Vector3 are value types. Each field edit therefore reads a copy, changes it and
 		// writes it back; changing the copy alone would have no effect.
 		Rect pixelInset = this.levelBG[0].guiTexture.pixelInset;
@@ -298,28 +295,28 @@ public class d : MonoBehaviour
 		// levels[9] is the last button. It gets its own size and position and is skipped in the
 		// grid loop below.
 		pixelInset = this.levels[9].pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(lastLevelWidth);
+		pixelInset.width = lastLevelWidth;
 		this.levels[9].pixelInset = pixelInset;
 		pixelInset = this.levels[9].pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(lastLevelHeight);
+		pixelInset.height = lastLevelHeight;
 		this.levels[9].pixelInset = pixelInset;
 		Vector3 position = this.levels[9].transform.position;
-		position.x = RuntimeServices.UnboxSingle(lastLevelX);
+		position.x = lastLevelX;
 		this.levels[9].transform.position = position;
 		position = this.levels[9].transform.position;
-		position.y = RuntimeServices.UnboxSingle(lastLevelY);
+		position.y = lastLevelY;
 		this.levels[9].transform.position = position;
 		pixelInset = this.courseTitle.guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(titleWidth);
+		pixelInset.width = titleWidth;
 		this.courseTitle.guiTexture.pixelInset = pixelInset;
 		pixelInset = this.courseTitle.guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(titleHeight);
+		pixelInset.height = titleHeight;
 		this.courseTitle.guiTexture.pixelInset = pixelInset;
 		position = this.courseTitle.transform.position;
-		position.x = RuntimeServices.UnboxSingle(titleX);
+		position.x = titleX;
 		this.courseTitle.transform.position = position;
 		position = this.courseTitle.transform.position;
-		position.y = RuntimeServices.UnboxSingle(titleY);
+		position.y = titleY;
 		this.courseTitle.transform.position = position;
 		position = this.courseTitle.transform.position;
 		// z sets drawing order among GUITextures. The title draws below the loading layers, which
@@ -330,27 +327,27 @@ public class d : MonoBehaviour
 		// Lays out the nine hole buttons as a 3×3 grid by index. Columns are index mod 3 (left,
 		// center, right). Rows 0–2 and 3–5 get their y here. Indices 6–8 keep the y set in the
 		// scene.
-		for (index = 0; index < Extensions.get_length(this.levels); index++)
+		for (index = 0; index < this.levels.Length; index++)
 		{
 			if (index != 9)
 			{
 				pixelInset = this.levels[index].guiTexture.pixelInset;
-				pixelInset.width = RuntimeServices.UnboxSingle(buttonWidth);
+				pixelInset.width = buttonWidth;
 				this.levels[index].guiTexture.pixelInset = pixelInset;
 				pixelInset = this.levels[index].guiTexture.pixelInset;
-				pixelInset.height = RuntimeServices.UnboxSingle(buttonHeight);
+				pixelInset.height = buttonHeight;
 				this.levels[index].guiTexture.pixelInset = pixelInset;
 			}
 			if (index >= 0 && index <= 2)
 			{
 				position = this.levels[index].transform.position;
-				position.y = RuntimeServices.UnboxSingle(topRowY);
+				position.y = topRowY;
 				this.levels[index].transform.position = position;
 			}
 			if (index > 2 && index <= 5)
 			{
 				position = this.levels[index].transform.position;
-				position.y = RuntimeServices.UnboxSingle(middleRowY);
+				position.y = middleRowY;
 				this.levels[index].transform.position = position;
 			}
 			switch (index)
@@ -360,7 +357,7 @@ public class d : MonoBehaviour
 			case 6:
 			{
 				position = this.levels[index].transform.position;
-				position.x = RuntimeServices.UnboxSingle(leftColumnX);
+				position.x = leftColumnX;
 				this.levels[index].transform.position = position;
 				break;
 			}
@@ -373,7 +370,7 @@ public class d : MonoBehaviour
 				case 7:
 				{
 					position = this.levels[index].transform.position;
-					position.x = RuntimeServices.UnboxSingle(centerColumnX);
+					position.x = centerColumnX;
 					this.levels[index].transform.position = position;
 					break;
 				}
@@ -382,7 +379,7 @@ public class d : MonoBehaviour
 				case 8:
 				{
 					position = this.levels[index].transform.position;
-					position.x = RuntimeServices.UnboxSingle(rightColumnX);
+					position.x = rightColumnX;
 					this.levels[index].transform.position = position;
 					break;
 				}
@@ -395,220 +392,220 @@ public class d : MonoBehaviour
 		// Stars for holes 7–9 are sized but never repositioned, so their y also comes from the
 		// scene. Each star array needs at least three entries.
 		pixelInset = this.level1Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level1Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level1Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level1Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level1Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level1Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level1Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level1Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level1Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level1Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level1Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level1Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level1Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level1Stars[0].transform.position = position;
 		position = this.level1Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level1Stars[1].transform.position = position;
 		position = this.level1Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level1Stars[2].transform.position = position;
 		pixelInset = this.level2Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level2Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level2Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level2Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level2Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level2Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level2Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level2Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level2Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level2Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level2Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level2Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level2Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level2Stars[0].transform.position = position;
 		position = this.level2Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level2Stars[1].transform.position = position;
 		position = this.level2Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level2Stars[2].transform.position = position;
 		pixelInset = this.level3Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level3Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level3Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level3Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level3Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level3Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level3Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level3Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level3Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level3Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level3Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level3Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level3Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level3Stars[0].transform.position = position;
 		position = this.level3Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level3Stars[1].transform.position = position;
 		position = this.level3Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(topStarsY);
+		position.y = topStarsY;
 		this.level3Stars[2].transform.position = position;
 		pixelInset = this.level4Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level4Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level4Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level4Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level4Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level4Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level4Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level4Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level4Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level4Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level4Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level4Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level4Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level4Stars[0].transform.position = position;
 		position = this.level4Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level4Stars[1].transform.position = position;
 		position = this.level4Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level4Stars[2].transform.position = position;
 		pixelInset = this.level5Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level5Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level5Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level5Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level5Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level5Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level5Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level5Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level5Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level5Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level5Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level5Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level5Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level5Stars[0].transform.position = position;
 		position = this.level5Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level5Stars[1].transform.position = position;
 		position = this.level5Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level5Stars[2].transform.position = position;
 		pixelInset = this.level6Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level6Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level6Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level6Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level6Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level6Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level6Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level6Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level6Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level6Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level6Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level6Stars[2].guiTexture.pixelInset = pixelInset;
 		position = this.level6Stars[0].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level6Stars[0].transform.position = position;
 		position = this.level6Stars[1].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level6Stars[1].transform.position = position;
 		position = this.level6Stars[2].transform.position;
-		position.y = RuntimeServices.UnboxSingle(middleStarsY);
+		position.y = middleStarsY;
 		this.level6Stars[2].transform.position = position;
 		pixelInset = this.level7Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level7Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level7Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level7Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level7Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level7Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level7Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level7Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level7Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level7Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level7Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level7Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level8Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level8Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level8Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level8Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level8Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level8Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level8Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[0].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level9Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[0].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level9Stars[0].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[1].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level9Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[1].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level9Stars[1].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[2].guiTexture.pixelInset;
-		pixelInset.width = RuntimeServices.UnboxSingle(starWidth);
+		pixelInset.width = starWidth;
 		this.level9Stars[2].guiTexture.pixelInset = pixelInset;
 		pixelInset = this.level9Stars[2].guiTexture.pixelInset;
-		pixelInset.height = RuntimeServices.UnboxSingle(starHeight);
+		pixelInset.height = starHeight;
 		this.level9Stars[2].guiTexture.pixelInset = pixelInset;
 	}
 
@@ -653,8 +650,8 @@ public class d : MonoBehaviour
 		position = this.loadingScreen.transform.position;
 		position.z = 11f;
 		this.loadingScreen.transform.position = position;
-		object popupX;
-		object popupY;
+		float popupX;
+		float popupY;
 		int screenWidth = Screen.width;
 		// On a 320 screen the popup moves further left than on other widths, which share one
 		// placement.
@@ -674,10 +671,10 @@ public class d : MonoBehaviour
 			popupY = 0.5f;
 		}
 		position = this.loadingScreen.transform.position;
-		position.x = RuntimeServices.UnboxSingle(popupX);
+		position.x = popupX;
 		this.loadingScreen.transform.position = position;
 		position = this.loadingScreen.transform.position;
-		position.y = RuntimeServices.UnboxSingle(popupY);
+		position.y = popupY;
 		this.loadingScreen.transform.position = position;
 	}
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Main menu: buttons by index 0 start, 1 how-to, 2 check-in, 3 store page.
@@ -63,10 +62,10 @@ public class mainMenuScript : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		adjustButtons();
-		System.Object obj = null;
+		float buttonX;
 		// At 320 wide, buttons and logo get fixed pixel sizes; button 3 is shorter, 51 against 87.
 		if (Screen.width == 320) {
-			obj = 0;
+			buttonX = 0;
 			for (int i = 0; i < menuButtons.Length; i++) {
 				if (i != 3) {
 					Rect buttonInset = menuButtons[i].guiTexture.pixelInset;
@@ -91,26 +90,26 @@ public class mainMenuScript : MonoBehaviour
 				menuLogo.guiTexture.pixelInset = logoInset;
 			}
 		} else if (Screen.width == 480) {
-			obj = 0;
+			buttonX = 0;
 			for (int j = 0; j < menuButtons.Length; j++) {
 				Vector3 position = menuButtons[j].transform.position;
 				// Other widths keep sizes and only move the buttons' x, in viewport units: 0 at
 				// 480, 0.09 at 600, 0.15 elsewhere.
-				position.x = RuntimeServices.UnboxSingle(obj);
+				position.x = buttonX;
 				menuButtons[j].transform.position = position;
 			}
 		} else if (Screen.width == 600) {
-			obj = 0.09f;
+			buttonX = 0.09f;
 			for (int k = 0; k < menuButtons.Length; k++) {
 				Vector3 position = menuButtons[k].transform.position;
-				position.x = RuntimeServices.UnboxSingle(obj);
+				position.x = buttonX;
 				menuButtons[k].transform.position = position;
 			}
 		} else {
-			obj = 0.15f;
+			buttonX = 0.15f;
 			for (int l = 0; l < menuButtons.Length; l++) {
 				Vector3 position = menuButtons[l].transform.position;
-				position.x = RuntimeServices.UnboxSingle(obj);
+				position.x = buttonX;
 				menuButtons[l].transform.position = position;
 			}
 		}
@@ -162,28 +161,28 @@ public class mainMenuScript : MonoBehaviour
 		Vector3 screenPosition = loadingScreen.transform.position;
 		screenPosition.z = 11;
 		loadingScreen.transform.position = screenPosition;
-		System.Object obj = null;
-		System.Object value = null;
+		float popupX;
+		float popupY;
 		// Popup x is 0.06 at 320 wide and 0.28 otherwise; y is always 0.5.
 		switch (Screen.width) {
 			case 320:
-			obj = 0.06f;
-			value = 0.5f;
+			popupX = 0.06f;
+			popupY = 0.5f;
 			break;
 			case 480:
-			obj = 0.28f;
-			value = 0.5f;
+			popupX = 0.28f;
+			popupY = 0.5f;
 			break;
 			default:
-			obj = 0.28f;
-			value = 0.5f;
+			popupX = 0.28f;
+			popupY = 0.5f;
 			break;
 		}
 		screenPosition = loadingScreen.transform.position;
-		screenPosition.x = RuntimeServices.UnboxSingle(obj);
+		screenPosition.x = popupX;
 		loadingScreen.transform.position = screenPosition;
 		screenPosition = loadingScreen.transform.position;
-		screenPosition.y = RuntimeServices.UnboxSingle(value);
+		screenPosition.y = popupY;
 		loadingScreen.transform.position = screenPosition;
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Boo.Lang's runtime services (the library behind the scripts' UnityScript roots, which
-// no registry serves): only the two helpers that the scripts call.
+// no registry serves): only the helper that the scripts call.
 using System;
 
 namespace Boo.Lang.Runtime
@@ -8,8 +8,5 @@ namespace Boo.Lang.Runtime
 	{
 		/// <summary>A string joined with a value: "Hole" + 1 gives "Hole1".</summary>
 		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-
-		/// <summary>A boxed int, float or double as a float.</summary>
-		public static float UnboxSingle(object value) => Convert.ToSingle(value);
 	}
 }
