@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -686,14 +685,14 @@ public class d : MonoBehaviour
 	/// </summary>
 	public virtual void applyStars(int i)
 	{
-		int strokes = PlayerPrefs.GetInt(RuntimeServices.op_Addition(this.allLevelNames[i], "PAR"), 0);
+		int strokes = PlayerPrefs.GetInt(this.allLevelNames[i] + "PAR", 0);
 		// Zero is the default for a missing key. It means no score is recorded, and no stars are
 		// set.
 		if (strokes != 0)
 		{
 			// A missing par reads as 0, so any recorded score then counts as over par and earns
 			// one star.
-			int actualPar = PlayerPrefs.GetInt(RuntimeServices.op_Addition(this.allLevelNames[i], "actualPAR"), 0);
+			int actualPar = PlayerPrefs.GetInt(this.allLevelNames[i] + "actualPAR", 0);
 			if (strokes < actualPar)
 			{
 				// This only ever sets stars to completed and never resets them to

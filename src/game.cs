@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Persists across scenes and holds the round's state; holes, holesHits and holesTotal are indexed
@@ -72,7 +71,6 @@ public class game : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.skin = minigolfSkin;
 		// Lays out on a fixed normalSW x normalSH canvas and scales to the real screen, so the
 		// rects below are in canvas units.
@@ -81,7 +79,7 @@ public class game : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, normalSW, normalSH), mainMenuBack);
 			if (GUI.Button(new Rect(275, 600, 473, 63), string.Empty, "startgame")) {
 				// Builds the scene name from the hole number, e.g. hole 1 loads "Hole1".
-				Application.LoadLevel(RuntimeServices.op_Addition("Hole", curentHole));
+				Application.LoadLevel("Hole" + curentHole);
 				Screen.lockCursor = true;
 				Screen.showCursor = false;
 				menu = gameMenu;
@@ -90,7 +88,7 @@ public class game : MonoBehaviour
 		if (menu == scoreMenu) {
 			// Centres the texture on a 1024x768 canvas; e.g. a 600-wide texture starts at x = 212.
 			GUI.DrawTexture(new Rect((1024 - totalScoreTex.width) / 2, (768 - totalScoreTex.height) / 2, totalScoreTex.width, totalScoreTex.height), totalScoreTex);
-			GUI.Label(new Rect(480, 397, 60, 30), RuntimeServices.op_Addition(string.Empty, totalGameScore), "gametotal");
+			GUI.Label(new Rect(480, 397, 60, 30), totalGameScore.ToString(), "gametotal");
 			if (GUI.Button(new Rect(395, 460, 236, 35), string.Empty, "mainmenu")) {
 				// Returning to the menu resets every per-round value so the next round starts at
 				// hole 1 with no hits.
@@ -108,13 +106,13 @@ public class game : MonoBehaviour
 		if (menu == gameMenu && !(isInHole)) {
 			GUI.DrawTexture(new Rect(0, 768 - parHits.height, parHits.width, parHits.height), parHits);
 			GUI.DrawTexture(new Rect(1024 - holeTotal.width, 768 - holeTotal.height, holeTotal.width, holeTotal.height), holeTotal);
-			GUI.Label(new Rect(85, 700, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[curentHole]), "score");
-			GUI.Label(new Rect(85, 731, 40, 30), RuntimeServices.op_Addition(string.Empty, noOfHits), "score");
-			GUI.Label(new Rect(898, 700, 40, 30), RuntimeServices.op_Addition(string.Empty, curentHole), "score");
-			GUI.Label(new Rect(898, 731, 40, 30), RuntimeServices.op_Addition(string.Empty, holeTotalScore), "score");
+			GUI.Label(new Rect(85, 700, 40, 30), holes[curentHole].ToString(), "score");
+			GUI.Label(new Rect(85, 731, 40, 30), noOfHits.ToString(), "score");
+			GUI.Label(new Rect(898, 700, 40, 30), curentHole.ToString(), "score");
+			GUI.Label(new Rect(898, 731, 40, 30), holeTotalScore.ToString(), "score");
 		}
 		// The scorecard is shown only after the ball is in and only while a hole is being played.
-		if (isInHole == flag && menu == gameMenu) {
+		if (isInHole && menu == gameMenu) {
 			// Reset before summing because OnGUI runs several times per frame; without it the
 			// total would keep growing.
 			totalGameScore = 0;
@@ -124,56 +122,56 @@ public class game : MonoBehaviour
 			// Each column appears only once that hole has been reached, so unplayed holes stay
 			// blank.
 			if (curentHole > 0) {
-				GUI.Label(new Rect(235, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[1]), "par");
-				GUI.Label(new Rect(235, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[1]), "hits");
-				GUI.Label(new Rect(235, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[1]), "total");
+				GUI.Label(new Rect(235, 202, 40, 30), holes[1].ToString(), "par");
+				GUI.Label(new Rect(235, 251, 40, 30), holesHits[1].ToString(), "hits");
+				GUI.Label(new Rect(235, 300, 40, 30), holesTotal[1].ToString(), "total");
 			}
 			if (curentHole > 1) {
-				GUI.Label(new Rect(299, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[2]), "par");
-				GUI.Label(new Rect(299, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[2]), "hits");
-				GUI.Label(new Rect(299, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[2]), "total");
+				GUI.Label(new Rect(299, 202, 40, 30), holes[2].ToString(), "par");
+				GUI.Label(new Rect(299, 251, 40, 30), holesHits[2].ToString(), "hits");
+				GUI.Label(new Rect(299, 300, 40, 30), holesTotal[2].ToString(), "total");
 			}
 			if (curentHole > 2) {
-				GUI.Label(new Rect(363, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[3]), "par");
-				GUI.Label(new Rect(363, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[3]), "hits");
-				GUI.Label(new Rect(363, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[3]), "total");
+				GUI.Label(new Rect(363, 202, 40, 30), holes[3].ToString(), "par");
+				GUI.Label(new Rect(363, 251, 40, 30), holesHits[3].ToString(), "hits");
+				GUI.Label(new Rect(363, 300, 40, 30), holesTotal[3].ToString(), "total");
 			}
 			if (curentHole > 3) {
-				GUI.Label(new Rect(427, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[4]), "par");
-				GUI.Label(new Rect(427, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[4]), "hits");
-				GUI.Label(new Rect(427, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[4]), "total");
+				GUI.Label(new Rect(427, 202, 40, 30), holes[4].ToString(), "par");
+				GUI.Label(new Rect(427, 251, 40, 30), holesHits[4].ToString(), "hits");
+				GUI.Label(new Rect(427, 300, 40, 30), holesTotal[4].ToString(), "total");
 			}
 			if (curentHole > 4) {
-				GUI.Label(new Rect(491, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[5]), "par");
-				GUI.Label(new Rect(491, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[5]), "hits");
-				GUI.Label(new Rect(491, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[5]), "total");
+				GUI.Label(new Rect(491, 202, 40, 30), holes[5].ToString(), "par");
+				GUI.Label(new Rect(491, 251, 40, 30), holesHits[5].ToString(), "hits");
+				GUI.Label(new Rect(491, 300, 40, 30), holesTotal[5].ToString(), "total");
 			}
 			if (curentHole > 5) {
-				GUI.Label(new Rect(555, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[6]), "par");
-				GUI.Label(new Rect(555, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[6]), "hits");
-				GUI.Label(new Rect(555, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[6]), "total");
+				GUI.Label(new Rect(555, 202, 40, 30), holes[6].ToString(), "par");
+				GUI.Label(new Rect(555, 251, 40, 30), holesHits[6].ToString(), "hits");
+				GUI.Label(new Rect(555, 300, 40, 30), holesTotal[6].ToString(), "total");
 			}
 			if (curentHole > 6) {
-				GUI.Label(new Rect(619, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[7]), "par");
-				GUI.Label(new Rect(619, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[7]), "hits");
-				GUI.Label(new Rect(619, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[7]), "total");
+				GUI.Label(new Rect(619, 202, 40, 30), holes[7].ToString(), "par");
+				GUI.Label(new Rect(619, 251, 40, 30), holesHits[7].ToString(), "hits");
+				GUI.Label(new Rect(619, 300, 40, 30), holesTotal[7].ToString(), "total");
 			}
 			if (curentHole > 7) {
-				GUI.Label(new Rect(683, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[8]), "par");
-				GUI.Label(new Rect(683, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[8]), "hits");
-				GUI.Label(new Rect(683, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[8]), "total");
+				GUI.Label(new Rect(683, 202, 40, 30), holes[8].ToString(), "par");
+				GUI.Label(new Rect(683, 251, 40, 30), holesHits[8].ToString(), "hits");
+				GUI.Label(new Rect(683, 300, 40, 30), holesTotal[8].ToString(), "total");
 			}
 			// Column x positions step by 64, from 235 for hole 1 to 747 for hole 9.
 			if (curentHole > 8) {
-				GUI.Label(new Rect(747, 202, 40, 30), RuntimeServices.op_Addition(string.Empty, holes[9]), "par");
-				GUI.Label(new Rect(747, 251, 40, 30), RuntimeServices.op_Addition(string.Empty, holesHits[9]), "hits");
-				GUI.Label(new Rect(747, 300, 40, 30), RuntimeServices.op_Addition(string.Empty, holesTotal[9]), "total");
+				GUI.Label(new Rect(747, 202, 40, 30), holes[9].ToString(), "par");
+				GUI.Label(new Rect(747, 251, 40, 30), holesHits[9].ToString(), "hits");
+				GUI.Label(new Rect(747, 300, 40, 30), holesTotal[9].ToString(), "total");
 			}
 			// Sums holes 1..curentHole inclusive, so the current hole's total is counted too.
 			for (int i = 1; i <= curentHole; i++) {
 				totalGameScore += holesTotal[i];
 			}
-			GUI.Label(new Rect(812, 300, 60, 30), RuntimeServices.op_Addition(string.Empty, totalGameScore), "gametotal");
+			GUI.Label(new Rect(812, 300, 60, 30), totalGameScore.ToString(), "gametotal");
 			// Menu and next-hole buttons show only before the last hole; on the last hole only the
 			// finish button appears.
 			if (curentHole < noOfHoles) {
@@ -196,8 +194,7 @@ public class game : MonoBehaviour
 					Screen.showCursor = false;
 					// Loads by build index, so hole N's scene has to sit at index N in the build
 					// settings, with the menu at 0.
-					System.Int32 level = curentHole;
-					Application.LoadLevel(level);
+					Application.LoadLevel(curentHole);
 					// Cleared after the load call so the new hole starts with no hits and the
 					// scorecard hidden.
 					isInHole = false;
@@ -213,12 +210,11 @@ public class game : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Score relative to par, e.g. 5 hits on a par-3 hole gives +2 and 2 hits gives -1.
 		holeTotalScore = noOfHits - holes[curentHole];
 		// Copied only once the ball is in, so the card keeps each hole's final hits and score; by then
 		// triggercontrol has moved the hole's strokes into lastScore and reset noOfHits.
-		if (isInHole == flag) {
+		if (isInHole) {
 			holesTotal[curentHole] = lastScore - holes[curentHole];
 			holesHits[curentHole] = lastScore;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Main menu: buttons by index 0 start, 1 how-to, 2 check-in, 3 store page.
