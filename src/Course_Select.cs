@@ -52,9 +52,7 @@ public class Course_Select : MonoBehaviour
     public virtual void Update()
     {
 
-        // With debug set, paid courses open without the expansion, because the checks compare
-        // debug against true.
-        bool truePass = true;
+        // With debug set, paid courses open without the expansion.
 
         // If the key was never saved this returns 0, so paid courses stay locked until expansion1
         // is stored as 1.
@@ -77,7 +75,7 @@ public class Course_Select : MonoBehaviour
                         if (allLevelNames[i] == "LevelSelectPractice")
                         {
                         StartCoroutine(callMenu(allLevelNames[i]));
-                        } else if (upgradeValue == 1 || debug == truePass) {
+                        } else if (upgradeValue == 1 || debug) {
                         if (allLevelNames[i] == "LevelSelectFREE")
                         {
                         StartCoroutine(callMenu(allLevelNames[i]));
@@ -106,7 +104,7 @@ public class Course_Select : MonoBehaviour
                         else if (curLevel == "LevelSelectCourse456")
                     {
                         Debug.Log("COURSE SELECT IS: " + Application.loadedLevelName);
-                        if (upgradeValue == 1 || debug == truePass) {
+                        if (upgradeValue == 1 || debug) {
                         if (allLevelNames[i] == "LevelSelectB")
                         {
                         StartCoroutine(callMenu(allLevelNames[i]));
@@ -133,7 +131,7 @@ public class Course_Select : MonoBehaviour
                         else if (curLevel == "LevelSelectCourse789")
                         {
                         Debug.Log("COURSE SELECT IS: " + Application.loadedLevelName);
-                        if (upgradeValue == 1 || debug == truePass) {
+                        if (upgradeValue == 1 || debug) {
                         if (allLevelNames[i] == "LevelSelectE")
                         {
                         StartCoroutine(callMenu(allLevelNames[i]));
@@ -166,19 +164,15 @@ public class Course_Select : MonoBehaviour
 
     public virtual void layoutAdjuster()
     {
-            object frontWeight = null;
-            object backWeight = null;
-
             //width and height for level select
-            object xWidth2 = null;
-            object xHeight2 = null;
+            float xWidth2;
+            float xHeight2;
 
-            object xWidth3 = null;
-            object xHeight3 = null;
+            float xWidth3;
+            float xHeight3;
             //width and position for back
 
-            object xPosition = null;
-            object yPosition = null;
+            float xPosition;
 
 
             //Glue the rect together
@@ -210,63 +204,43 @@ public class Course_Select : MonoBehaviour
             {
 
             case 320:
-                frontWeight = 0.12;
-                backWeight = 0.12;
-
                 xWidth2 = 129;
                 xHeight2 = 51;
 
                 xWidth3 = 129;
                 xHeight3 = 51;
 
-                xPosition = 0.5;
-
-                yPosition = 0.12;
+                xPosition = 0.5f;
                 break;
 
             case 480:
-                frontWeight = 0.12;
-                backWeight = 0.12;
-
                 xWidth2 = 179;
                 xHeight2 = 71;
 
                 xWidth3 = 179;
                 xHeight3 = 71;
 
-                xPosition = 0.52;
-
-                yPosition = 0.12;
+                xPosition = 0.52f;
                 break;
 
             case 600:
-                frontWeight = 0.12;
-                backWeight = 0.12;
-
                 xWidth2 = 179;
                 xHeight2 = 71;
 
                 xWidth3 = 179;
                 xHeight3 = 71;
 
-                xPosition = 0.58;
-
-                yPosition = 0.12;
+                xPosition = 0.58f;
                 break;
 
             default:
-                frontWeight = 0.12;
-                backWeight = 0.12;
-
                 xWidth2 = 179;
                 xHeight2 = 71;
 
                 xWidth3 = 179;
                 xHeight3 = 71;
 
-                xPosition = 0.63;
-
-                yPosition = 0.12;
+                xPosition = 0.63f;
                 break;
             }
 
@@ -278,14 +252,14 @@ public class Course_Select : MonoBehaviour
                 // pixels (480/1.23 and 320/4.76).
                 if (i >= 0 && i <= 2)
                 {
-                float fuckYou = Screen.width / 1.23f;
+                float buttonWidth = Screen.width / 1.23f;
                             Rect levelRectangle4 = levels[i].guiTexture.pixelInset;
-                            levelRectangle4.width = fuckYou;
+                            levelRectangle4.width = buttonWidth;
                             levels[i].guiTexture.pixelInset = levelRectangle4;
 
-                            float fuckYou1 = Screen.height / 4.76f;
+                            float buttonHeight = Screen.height / 4.76f;
                             Rect levelRectangle5 = levels[i].guiTexture.pixelInset;
-                            levelRectangle5.height = fuckYou1;
+                            levelRectangle5.height = buttonHeight;
                             levels[i].guiTexture.pixelInset = levelRectangle5;
                 }
 
@@ -294,15 +268,11 @@ public class Course_Select : MonoBehaviour
                     if (i == 3)
                     {
                             Rect levelRectangle6 = levels[i].guiTexture.pixelInset;
-                            // The switch boxes ints and doubles into object, and Convert.ToSingle
-                            // unwraps either kind.
-                            float dodgy = System.Convert.ToSingle(xWidth2);
-                            levelRectangle6.width = dodgy;
+                            levelRectangle6.width = xWidth2;
                             levels[i].guiTexture.pixelInset = levelRectangle6;
 
                             Rect levelRectangle7 = levels[i].guiTexture.pixelInset;
-                            dodgy = System.Convert.ToSingle(xHeight2);
-                            levelRectangle7.height = dodgy;
+                            levelRectangle7.height = xHeight2;
                             levels[i].guiTexture.pixelInset = levelRectangle7;
 
                     }
@@ -312,19 +282,16 @@ public class Course_Select : MonoBehaviour
                     if (i == 4)
                     {
                             Rect levelRectangle8 = levels[i].guiTexture.pixelInset;
-                            float dodgy = System.Convert.ToSingle(xWidth3);
-                            levelRectangle8.width = dodgy;
+                            levelRectangle8.width = xWidth3;
                             levels[i].guiTexture.pixelInset = levelRectangle8;
 
                             Rect levelRectangle9 = levels[i].guiTexture.pixelInset;
-                            dodgy = System.Convert.ToSingle(xHeight3);
-                            levelRectangle9.height = dodgy;
+                            levelRectangle9.height = xHeight3;
                             levels[i].guiTexture.pixelInset = levelRectangle9;
 
 
                             Vector3 levelPosition0 = levels[i].transform.position;
-                            dodgy = System.Convert.ToSingle(xPosition);
-                            levelPosition0.x = dodgy;
+                            levelPosition0.x = xPosition;
                             levels[i].transform.position = levelPosition0;
                     }
 
@@ -350,8 +317,8 @@ public class Course_Select : MonoBehaviour
             loadingBG.guiTexture.enabled = true;
         }
 
-        object xWidth = null;
-        object xHeight = null;
+        float popupX;
+        float popupY;
 
         int screenWidth = Screen.width;
         Rect loadingBGRectangle0 = loadingBG.guiTexture.pixelInset;
@@ -395,34 +362,30 @@ public class Course_Select : MonoBehaviour
         case 320:
             // Viewport fractions: on 320-wide screens the popup is moved further left, to 0.06,
             // than the 0.28 used elsewhere.
-            xWidth = 0.06;
-            xHeight = 0.5;
+            popupX = 0.06f;
+            popupY = 0.5f;
             break;
 
         case 480:
-            xWidth = 0.28;
-            xHeight = 0.5;
+            popupX = 0.28f;
+            popupY = 0.5f;
             break;
 
         default:
-            xWidth = 0.28;
-            xHeight = 0.5;
+            popupX = 0.28f;
+            popupY = 0.5f;
             break;
 
         }
 
         // Loading Screen
-        object fistPoo = xWidth;
-        Vector3 holeyShitBatman = loadingScreen.transform.position;
-        float fartFace = System.Convert.ToSingle(fistPoo);
-        holeyShitBatman.x = fartFace;
-        loadingScreen.transform.position = holeyShitBatman;
+        Vector3 popupPosition = loadingScreen.transform.position;
+        popupPosition.x = popupX;
+        loadingScreen.transform.position = popupPosition;
 
-        object fistPooHI = xHeight;
-        Vector3 holeyShitBatmanHI = loadingScreen.transform.position;
-        float fartFaceHI = System.Convert.ToSingle(fistPooHI);
-        holeyShitBatmanHI.y = fartFaceHI;
-        loadingScreen.transform.position = holeyShitBatmanHI;
+        Vector3 popupPositionHI = loadingScreen.transform.position;
+        popupPositionHI.y = popupY;
+        loadingScreen.transform.position = popupPositionHI;
 
     }
 }
