@@ -49,7 +49,6 @@ public void  Start (){
 }
 
 public void  Update (){
-		bool power = true;
 		speedX = rigidbody.velocity.x ;
 		speedY = rigidbody.velocity.y ;
 		speedZ = rigidbody.velocity.z ;
@@ -89,7 +88,7 @@ public void  Update (){
 				hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 			}else{
 				powerDown = true;		// 18 where it counts back down
-				if(!(hitPower <= 0) && powerDown == power){ 
+				if(!(hitPower <= 0) && powerDown){ 
 					hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 				}else{
 					powerDown = false;

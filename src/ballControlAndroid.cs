@@ -41,7 +41,6 @@ public class ballControlAndroid : MonoBehaviour
 }
 
 public void  Update (){
-		bool power = true;
 		Touch touch;
 		if(Input.touchCount==1)
 		{
@@ -67,7 +66,7 @@ public void  Update (){
 				hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 			}else{
 				powerDown = true;		// 18 where it counts back down
-				if(!(hitPower <= 0) && powerDown == power){ 
+				if(!(hitPower <= 0) && powerDown){ 
 					hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 				}else{
 					powerDown = false;

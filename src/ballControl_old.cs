@@ -33,7 +33,6 @@ public class ballControl_old : MonoBehaviour
 	public AudioClip ahhhhSound,ballHitSound;
 	
 public void  Update (){
-		bool power = true;
 		
 		// Input is only read while all three speeds are exactly zero.
 		if(speedX == 0 && speedY == 0 && speedZ == 0){
@@ -60,7 +59,7 @@ public void  Update (){
 					hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 				}else{
 					powerDown = true;		// 18 where it counts back down
-					if(!(hitPower <= 0) && powerDown == power){ 
+					if(!(hitPower <= 0) && powerDown){ 
 						hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 					}else{
 						powerDown = false;
@@ -88,7 +87,7 @@ public void  Update (){
 					hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 				}else{
 					powerDown = true;		// 18 where it counts back down
-					if(!(hitPower <= 0) && powerDown == power){ 
+					if(!(hitPower <= 0) && powerDown){ 
 						hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 					}else{
 						powerDown = false;

@@ -37,7 +37,6 @@ public class g : MonoBehaviour
 	public GUITexture Menu;
 
 public void  Update (){
-		bool power = true;
 		
 		// Looked up by name every frame, so an object named hitButton with a GUITexture must
 		// exist.
@@ -81,7 +80,7 @@ public void  Update (){
 				hitPower =Mathf.Min(hitPower + (9 * Time.deltaTime), 18); // Limit of time hold down hit
 			}else{
 				powerDown = true;		// 18 where it counts back down
-				if(!(hitPower <= 0) && powerDown == power){ 
+				if(!(hitPower <= 0) && powerDown){ 
 					hitPower = Mathf.Max(hitPower -(9 * Time.deltaTime), 0);
 				}else{
 					powerDown = false;
