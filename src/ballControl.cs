@@ -143,10 +143,10 @@ GameObject right = GameObject.FindWithTag("rightButton");
 
 // Hit button size in pixels. The offsets are set to zero so the texture sits on its transform
 // position.
-int height = 146;
+int width = 146;
 
 Rect resRect = btn1.guiTexture.pixelInset;
-resRect.width = height ;
+resRect.width = width ;
 btn1.guiTexture.pixelInset = resRect ;
 resRect.height = (137 );
 btn1.guiTexture.pixelInset = resRect ;

@@ -12,7 +12,7 @@ public class startscript : MonoBehaviour
 	{
 		// Spawns the ball and camera control at this object's pose, which marks the hole's start
 		// point.
-		GameObject gameObject = (GameObject)Instantiate(ball, transform.position, transform.rotation);
+		Instantiate(ball, transform.position, transform.rotation);
 		Instantiate(camControl, transform.position, transform.rotation);
 	}
 }
