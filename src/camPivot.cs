@@ -121,7 +121,6 @@ public class camPivot : MonoBehaviour
         
         
         //THIS IS THE CONTINOUSLY CHECKED SECTION
-        bool isInHole = true; 
         
         // This is looked up by tag every frame, so an object tagged "finishScreen" must exist
         // while this runs.
@@ -132,7 +131,7 @@ public class camPivot : MonoBehaviour
         //DECIDE ON GUI ELEMENTS POSITIONS
         
         //TAG SCROLLER
-        if(showScroll == isInHole)
+        if(showScroll)
         {
             // GUITexture positions are viewport fractions, so x -2 puts the finish screen well off
             // the left edge. The z value only sets draw order.
@@ -397,12 +396,11 @@ public class camPivot : MonoBehaviour
 	{
 	
 	   
-        bool isInHole = true;
         
         GUI.skin = myGUISkinMetal;
         // While loading or after the finish, the slider is drawn with no styles, so none of it is
         // visible.
-        if(isLoading == isInHole || showScroll == false){
+        if(isLoading || showScroll == false){
         vSliderValue = GUI.VerticalSlider (new Rect (Screen.width - 60, 125,20,400), vSliderValue, 6000.0F, 1.0F, GUIStyle.none, GUIStyle.none);
         
 		}
@@ -517,35 +515,34 @@ public class camPivot : MonoBehaviour
         loadingBGIndex2.y = loadingBGZIndex2;
         loadingBG.transform.position = loadingBGIndex2;
         
-        float xDoubtfulRatio;
-		float yDoubtfulRatio;
+        float popupX;
+		float popupY;
 		
 		if(Screen.width == 320)
 		{
-        	xDoubtfulRatio = 0.06f;
-        	yDoubtfulRatio = 0.5f;
+        	popupX = 0.06f;
+        	popupY = 0.5f;
 		}
         
         else if(Screen.width == 480)
         {
-            xDoubtfulRatio = 0.28f;
-        	yDoubtfulRatio = 0.5f;
+            popupX = 0.28f;
+        	popupY = 0.5f;
         }
         
         else
         {
-            xDoubtfulRatio = 0.28f;
-        	yDoubtfulRatio = 0.5f;
+            popupX = 0.28f;
+        	popupY = 0.5f;
         }
         
        //adjust loading screen position to the fixed values
-        var xRatio = xDoubtfulRatio;
         Vector3 loadingScreenX = loadingScreen.transform.position;
-        loadingScreenX.x = System.Convert.ToSingle(xRatio);
+        loadingScreenX.x = popupX;
         loadingScreen.transform.position = loadingScreenX;
         
         Vector3 loadingScreenY = loadingScreen.transform.position;
-        loadingScreenY.y = System.Convert.ToSingle(yDoubtfulRatio);
+        loadingScreenY.y = popupY;
         loadingScreen.transform.position = loadingScreenY;
 	}
 	
