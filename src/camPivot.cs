@@ -103,8 +103,6 @@ public class camPivot : MonoBehaviour
 		// its shown position in Update.
 		showScroll = false;
 		
-		int thePar = PlayerPrefs.GetInt(Application.loadedLevelName + "PAR");
-		int theActualPar = PlayerPrefs.GetInt(Application.loadedLevelName + "actualPAR");
 		
 		
 	}
@@ -264,7 +262,7 @@ public class camPivot : MonoBehaviour
 
 		// The pivot moves to the ball before LateUpdate turns it, so turning happens around the
 		// ball's position.
-		transform.position = new Vector3 (ballObject.transform.position.x, ballObject.transform.position.y, ballObject.transform.position.z);
+		transform.position = ballObject.transform.position;
        
        
     }

@@ -55,7 +55,7 @@ public class triggercontrol : MonoBehaviour
 		// Both checks are needed. The tag test ignores anything that is not the ball, and the flag
 		// stops a second entry from saving again and resetting the stroke count twice. The tag
 		// comparison is exact and case-sensitive.
-		if ((((!isInHole) && (ball.gameObject.tag == "ball"))))
+		if (!isInHole && ball.gameObject.tag == "ball")
 		{
 			// PlayOneShot does not cut off a sound already playing on the same source, so both
 			// clips start together in this frame and overlap.
@@ -64,9 +64,9 @@ public class triggercontrol : MonoBehaviour
 			// The static flag is raised before the camera finish is requested, so it is already
 			// true by the time callFinish runs.
 			game.isInHole = true;
-			// Order matters here. The save reads game.noOfHits, so it must run before line 34 sets
-			// the count to 0. Moved after the reset, every hole would be recorded as cleared in 0
-			// strokes.
+			// Order matters here. The save reads game.noOfHits, so it must run before the reset below
+			// sets the count to 0. Moved after the reset, every hole would be recorded as cleared in
+			// 0 strokes.
 			saveDataInPrefs( );
 			// Runs after the save, so level-clear data is already written to PlayerPrefs by the
 			// time the finish sequence starts.
